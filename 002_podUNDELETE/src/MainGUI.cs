@@ -1046,7 +1046,7 @@ namespace podUNDELETE
                     {
                         string theName = dfi.DFD.FileName;
                         Utilities.RemoveIllegalChars(ref theName);
-                        fileName += dfi.DFD.FileName;
+                        fileName += theName;
                     }
 
                     // If the built name is taken, the first free numeric suffix is used. With
