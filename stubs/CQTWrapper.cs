@@ -1,9 +1,9 @@
 // Stand-in for the QuickTime player wrapper: silent; a track "plays" for its length as a
-// 128 kbit/s stream and then reports that it ended.
+// 128 kbit/s stream and then reports that it ended, on the thread that plays it, as a player's events come.
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Threading;
+using System.Windows.Forms;
 
 namespace was.qtwrapper
 {
@@ -15,7 +15,6 @@ namespace was.qtwrapper
 
         private Queue<string> _playList = new Queue<string>();
         private Timer _timer;
-        private object _track;
         private bool _isPlaying;
 
         public bool QTInstalled
@@ -47,15 +46,15 @@ namespace was.qtwrapper
             if (_playList.Count == 0)
                 return;
 
-            long ms = new FileInfo(_playList.Dequeue()).Length * 8 * 1000 / 128000;
-            _track = new object();
+            _timer = new Timer();
+            _timer.Interval = (int)Math.Max(1, new FileInfo(_playList.Dequeue()).Length * 8 * 1000 / 128000);
+            _timer.Tick += new EventHandler(_trackEnded);
             _isPlaying = true;
-            _timer = new Timer(_trackEnded, _track, ms, Timeout.Infinite);
+            _timer.Start();
         }
 
         public void Stop()
         {
-            _track = null;
             _isPlaying = false;
 
             if (_timer != null)
@@ -63,13 +62,9 @@ namespace was.qtwrapper
             _timer = null;
         }
 
-        private void _trackEnded(object track)
+        private void _trackEnded(object sender, EventArgs e)
         {
-            // A track stopped meanwhile is no longer the current one and raises nothing.
-            if (track != _track)
-                return;
-
-            _isPlaying = false;
+            Stop();
 
             if (OnTrackCompleteEvent != null)
                 OnTrackCompleteEvent(this, true);
