@@ -1,0 +1,296 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using NUnit.Framework;
+using FRWrapper;
+
+namespace podUNDELETE.Tests
+{
+    // Builds the device image, walks the wizard and reaches private members.
+    public class Base
+    {
+        const BindingFlags BF = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        protected static readonly Encoding Lat = Encoding.GetEncoding(28591);
+        protected MainGUI F;
+        protected string Dir, Out;
+        protected byte[][] Songs;
+
+        [SetUp]
+        public void SetUp()
+        {
+            Dir = Path.Combine(Path.GetTempPath(), "put" + Guid.NewGuid().ToString("N"));
+            Out = Dir + "/out";
+            Directory.CreateDirectory(Dir);
+            Environment.CurrentDirectory = Dir;
+            Environment.SetEnvironmentVariable("IPOD_DRIVE", "E");
+            Songs = new byte[][] {
+                Cat(Id3(3, Fr(3, "TIT2", 0, "Mango"), Fr(3, "TPE1", 0, "Band"), Fr(3, "TALB", 0, "Live")), Audio(64000)),
+                Cat(Id3(4, Fr(4, "TIT2", 1, "Kiwi"), Fr(4, "TPE1", 1, "Zo\u00EB")), Audio(100)),
+                M4a("Apple", "Cat", "Mix"),
+                Cat(Id3(3, Fr(3, "TALB", 0, "X")), Audio(100)),
+                Cat("ID3", 5, 0, 0, N(0, 4, 7), Audio(100)) };
+            Img(Songs);
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            if (F != null && !F.IsDisposed)
+                F.Close();
+            Environment.CurrentDirectory = Path.GetTempPath();
+            Directory.Delete(Dir, true);
+        }
+
+        protected void Img(params byte[][] files)
+        {
+            File.WriteAllBytes(Dir + "/ipod.img", Cat(files));
+            Environment.SetEnvironmentVariable("IPOD_IMAGE", Dir + "/ipod.img");
+        }
+
+        // Strings as Latin-1, ints as one byte, byte arrays as they are.
+        protected static byte[] Cat(params object[] parts)
+        {
+            MemoryStream ms = new MemoryStream();
+            foreach (object p in parts)
+            {
+                byte[] b = p is string ? Lat.GetBytes((string)p) : p is int ? new byte[] { (byte)(int)p } : (byte[])p;
+                ms.Write(b, 0, b.Length);
+            }
+            return ms.ToArray();
+        }
+
+        protected static byte[] N(long v, int count, int bits)
+        {
+            byte[] b = new byte[count];
+            for (int i = count - 1; i >= 0; i--, v >>= bits)
+                b[i] = (byte)(v & ((1 << bits) - 1));
+            return b;
+        }
+
+        protected static byte[] Id3(int ver, params byte[][] frames)
+        {
+            byte[] f = Cat(frames);
+            return Cat("ID3", ver, 0, 0, N(f.Length, 4, 7), f);
+        }
+
+        protected static byte[] Fr(int ver, string id, int enc, string text)
+        {
+            Encoding[] e = { Lat, Encoding.Unicode, Encoding.BigEndianUnicode, Encoding.UTF8 };
+            return Frame(ver, id, Cat(enc, enc == 1 ? new byte[] { 0xFF, 0xFE } : new byte[0], e[enc].GetBytes(text)));
+        }
+
+        protected static byte[] Frame(int ver, string id, byte[] c)
+        {
+            return ver == 2 ? Cat(id, N(c.Length, 3, 8), c) : Cat(id, N(c.Length, 4, ver == 4 ? 7 : 8), 0, 0, c);
+        }
+
+        protected static byte[] Atom(string name, params object[] content)
+        {
+            byte[] c = Cat(content);
+            return Cat(N(c.Length + 8, 4, 8), name, c);
+        }
+
+        protected static byte[] M4a(string nam, string art, string alb)
+        {
+            return Cat(Atom("ftyp", "M4A ", N(0, 4, 8)), Atom("moov", Atom("udta", Atom("meta", N(0, 4, 8), Atom("ilst",
+                Item("\u00A9nam", nam), Item("\u00A9ART", art), Item("\u00A9alb", alb))))), Atom("mdat", new byte[50]));
+        }
+
+        static byte[] Item(string name, string text)
+        {
+            return text == null ? new byte[0] : Atom(name, Atom("data", N(1, 4, 8), N(0, 4, 8), Encoding.UTF8.GetBytes(text)));
+        }
+
+        protected static byte[] Audio(int n)
+        {
+            byte[] b = new byte[n];
+            for (int i = 0; i < n; i++)
+                b[i] = 0x55;
+            b[0] = 0xFF;
+            b[1] = 0xFB;
+            return b;
+        }
+
+        protected static object Get(object o, string n)
+        {
+            return o.GetType().GetField(n, BF).GetValue(o);
+        }
+
+        protected static void Set(object o, string n, object v)
+        {
+            o.GetType().GetField(n, BF).SetValue(o, v);
+        }
+
+        protected static object Call(object o, string n, params object[] a)
+        {
+            return o.GetType().GetMethod(n, BF).Invoke(o, a);
+        }
+
+        protected void Tick(string handler)
+        {
+            Call(F, handler, F, EventArgs.Empty);
+        }
+
+        protected static string R(string n)
+        {
+            return (string)typeof(MainGUI).Assembly.GetType("podUNDELETE.Properties.Resources").GetProperty(n, BF).GetValue(null, null);
+        }
+
+        protected T C<T>(string n) where T : Control
+        {
+            return (T)F.Controls.Find(n, true)[0];
+        }
+
+        protected bool Vis(string n)
+        {
+            return C<Control>(n).Visible;
+        }
+
+        protected string Txt(string n)
+        {
+            return C<Control>(n).Text;
+        }
+
+        protected void Click(string n)
+        {
+            C<Button>(n).PerformClick();
+        }
+
+        protected CFRWrapper Scan()
+        {
+            return (CFRWrapper)Get(F, "_fr");
+        }
+
+        protected static void Wait(Func<bool> done)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < end; Thread.Sleep(5))
+                Application.DoEvents();
+            Assert.IsTrue(done(), "timed out");
+        }
+
+        // Pumps until the scan's worker thread has ended.
+        protected void Settle()
+        {
+            Thread t = (Thread)Get(Scan(), "_workThrd");
+            Wait(() => !t.IsAlive);
+        }
+
+        // Waits, not pumping, until the thread blocks (in an Invoke or a wait handle).
+        protected static void Blocked(Thread t)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(10); (t.ThreadState & System.Threading.ThreadState.WaitSleepJoin) == 0 && DateTime.Now < end; )
+                Thread.Sleep(5);
+        }
+
+        // Runs act; a timer closes the first other window it opens and hands it back.
+        protected Form Dialog(Action act, Action<Form> onOpen = null)
+        {
+            Form seen = null;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f != F && f.Visible)
+                    {
+                        t.Stop();
+                        seen = f;
+                        if (onOpen != null)
+                            onOpen(f);
+                        else
+                            f.Close();
+                        break;
+                    }
+            };
+            t.Start();
+            act();
+            t.Dispose();
+            return seen;
+        }
+
+        // Runs act with a program of that name first on PATH; returns the arguments it was started with.
+        protected string Opener(string name, Action act)
+        {
+            File.WriteAllText(Dir + "/" + name, "#!/bin/sh\necho \"$@\" > \"" + Dir + "/args\"\n");
+            Process.Start("chmod", "+x \"" + Dir + "/" + name + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Dir + ":" + path);
+            try
+            {
+                act();
+                Wait(() => File.Exists(Dir + "/args") && File.ReadAllText(Dir + "/args").EndsWith("\n"));
+                return File.ReadAllText(Dir + "/args").TrimEnd('\n');
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        // Opens the program and walks to step n: 2 scanned, 3 listed, 4 (licensed) destination, 5 recovered into Out.
+        protected void Step(int n)
+        {
+            F = new MainGUI();
+            F.Show();
+            for (int i = 1; i <= n; i++)
+            {
+                if (i == 4)
+                    Set(F, "_isDemo", false);
+                if (i == 5)
+                    Recover(Out, true);
+                else
+                    Click("buttonNext");
+                if (i == 2)
+                    Wait(() => Vis("panelFindDeletedCompleted"));
+            }
+        }
+
+        // From step 4: recovers into dest, waiting for the completion panel when asked.
+        protected void Recover(string dest, bool wait)
+        {
+            C<TextBox>("textBoxSelectedDestination").Text = dest;
+            Click("buttonNext");
+            if (wait)
+                Wait(() => Vis("panelUndeleteComplete"));
+        }
+
+        protected void Options(bool subfolders, bool artist, bool album)
+        {
+            C<CheckBox>("checkBoxCreateSubfolders").Checked = subfolders;
+            C<CheckBox>("checkBoxPrefixWithArtist").Checked = artist;
+            C<CheckBox>("checkBoxPrefixAlbum").Checked = album;
+        }
+
+        protected ListView List()
+        {
+            return C<ListView>("listViewDeletedFiles");
+        }
+
+        protected ListViewItem Row(string name)
+        {
+            foreach (ListViewItem i in List().Items)
+                if (i.Text == name)
+                    return i;
+            return null;
+        }
+
+        // The rows as "name|artist|album" joined by ", ".
+        protected string Rows()
+        {
+            ArrayList rows = new ArrayList();
+            foreach (ListViewItem i in List().Items)
+            {
+                ArrayList s = new ArrayList();
+                foreach (ListViewItem.ListViewSubItem si in i.SubItems)
+                    s.Add(si.Text);
+                rows.Add(string.Join("|", (string[])s.ToArray(typeof(string))));
+            }
+            return string.Join(", ", (string[])rows.ToArray(typeof(string)));
+        }
+    }
+}
