@@ -137,6 +137,10 @@ namespace podUNDELETE.Tests
             Assert.AreEqual(0, Row("Kiwi").ImageIndex);
             Wait(() => Row("Kiwi").ImageIndex == -1);
             Assert.IsFalse(Vis("countdownControl1") || Directory.Exists(tmp));
+            b.PerformClick();
+            Directory.Delete(tmp, true);
+            b.PerformClick();
+            Assert.AreEqual(R("PREVIEW"), b.Text);
         }
 
         [Test]
@@ -178,6 +182,10 @@ namespace podUNDELETE.Tests
             TextBox tb = C<TextBox>("textBoxSelectedDestination");
             Assert.AreEqual(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\podUNDELETE", tb.Text);
             tb.Text = "e:\\x";
+            Assert.IsTrue(Vis("labelSelectedIPODLocation") && !C<Button>("buttonNext").Enabled);
+            Click("buttonBack");
+            Click("buttonNext");
+            Assert.IsFalse(C<Button>("buttonNext").Enabled);
             Dialog(() => Click("buttonSelectDestinationBrowse"));
             Assert.IsTrue(Vis("labelSelectedIPODLocation"));
             Assert.IsFalse(C<Button>("buttonNext").Enabled);
@@ -227,6 +235,11 @@ namespace podUNDELETE.Tests
             Recover(Out + "3", true);
             Assert.IsTrue(Vis("labelFailedCopyIndication"));
             Assert.AreEqual("4 " + R("FAILED_TO_COPY"), Txt("labelFailedCopyIndication"));
+
+            Click("buttonBack");
+            File.Delete(Dir + "/ipod.img");
+            Recover(Out + "4", true);
+            Assert.IsTrue(Vis("labelFailedCopyIndication"));
         }
 
         [Test]

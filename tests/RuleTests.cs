@@ -119,13 +119,13 @@ namespace podUNDELETE.Tests
             File.WriteAllText(Out + "/Band - Live - Mango_1.mp3", "");
             Recover(Out, true);
             Assert.AreEqual(song, File.ReadAllBytes(Out + "/Band - Live - Mango_2.mp3"));
-            Assert.AreEqual(Songs[4], File.ReadAllBytes(Out + "/Unknown Item - Unknown Item - 00002.mp3.mp3"));
+            Assert.AreEqual(Songs[4], File.ReadAllBytes(Out + "/Unknown Item - Unknown Item - 00002.mp3"));
             Assert.AreEqual(4, Directory.GetFiles(Out).Length);
             Click("buttonBack");
             Options(true, false, false);
             Recover(Out + "2", true);
             Assert.AreEqual(song, File.ReadAllBytes(Out + "2/Band/Live/Mango.mp3"));
-            Assert.AreEqual(Songs[4], File.ReadAllBytes(Out + "2/Unknown Item/Unknown Item/00002.mp3.mp3"));
+            Assert.AreEqual(Songs[4], File.ReadAllBytes(Out + "2/Unknown Item/Unknown Item/00002_1.mp3"));
             Assert.AreEqual(2, Directory.GetFiles(Out + "2", "*", SearchOption.AllDirectories).Length);
         }
     }

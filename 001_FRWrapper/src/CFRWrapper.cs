@@ -27,6 +27,7 @@ namespace FRWrapper
 		/// thread.
 		/// </summary>
 		private	int			hFileEnum;
+		private	int			hDrive;
 
 		private int			_winHandle;
 
@@ -45,6 +46,13 @@ namespace FRWrapper
 
 		public void StartDeletedFileSearch( string driveLetter )
 		{
+			// A worker still alive, such as one a cancel left waiting, is ended here before the halt
+			// flag is cleared, so it cannot go on beside the new one.
+			if ( _workThrd != null && _workThrd.IsAlive )
+			{
+				_workThrd.Abort();
+			}
+
 			_haltRequest	= false;
 			_isSearching	= true;
 
@@ -79,7 +87,6 @@ namespace FRWrapper
 		{
 			SearchDeletedFilesParametes sdfp = (SearchDeletedFilesParametes) args;
 
-			int hDrive;
 			FR.EnumDrivesOpen( out hDrive );
 
 			// The drive string has ":\\" removed before the call, so "C:\\" is passed as "C".
@@ -184,7 +191,7 @@ namespace FRWrapper
 
 		public void CloseDown()
 		{
-			FR.EnumDrivesClose( hFileEnum );
+			FR.EnumDrivesClose( hDrive );
 			FR.EnumDeletedFilesClose( hFileEnum );
 		}
 	}

@@ -835,7 +835,14 @@ namespace podUNDELETE
             countdownControl1.Stop();
 
             Refresh();
-            Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\pudt", true);
+
+            // The player may still hold the file, or the folder may be gone already.
+            try
+            {
+                Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\pudt", true);
+            }
+            catch (Exception)
+            { }
         }
 
         #endregion
@@ -882,12 +889,14 @@ namespace podUNDELETE
         private void _initaiteSelectFolderPane()
         {
             textBoxSelectedDestination.Text = _restorePath;
+            _checkIllegalLocation();
             Refresh();
         }
 
         private void textBoxSelectedDestination_TextChanged(object sender, EventArgs e)
         {
             _restorePath = textBoxSelectedDestination.Text;
+            _checkIllegalLocation();
         }
 
         private void buttonSelectDestinationBrowse_Click(object sender, EventArgs e)
@@ -1044,7 +1053,7 @@ namespace podUNDELETE
                     }
                     else
                     {
-                        string theName = dfi.DFD.FileName;
+                        string theName = dfi.DFD.FileName.Substring(0, dfi.DFD.FileName.Length - extFrib.Length);
                         Utilities.RemoveIllegalChars(ref theName);
                         fileName += theName;
                     }
@@ -1069,7 +1078,10 @@ namespace podUNDELETE
                             File.Move(resPath + "\\" + dfi.DFD.FileName, fileName);
                         }
                         catch (Exception e)
-                        { Console.WriteLine("fail" + e + "\r\n" + resPath + "\\" + dfi.DFD.FileName + " to \r\n" + resPath); }
+                        {
+                            Console.WriteLine("fail" + e + "\r\n" + resPath + "\\" + dfi.DFD.FileName + " to \r\n" + resPath);
+                            _failUndeleteCount++;
+                        }
                     }
                 }
                 catch (Exception)
