@@ -59,7 +59,7 @@ namespace FRWrapper
 			_workThrd = new Thread( new ParameterizedThreadStart(_deletedFileSearchThread ));
 			_workThrd.Priority = ThreadPriority.Normal;
 
-			SearchDeletedFilesParametes sdfp = new SearchDeletedFilesParametes( driveLetter, _winHandle );
+			SearchDeletedFilesParameters sdfp = new SearchDeletedFilesParameters( driveLetter, _winHandle );
 			_workThrd.Start( (Object) sdfp);
 		}
 
@@ -85,7 +85,7 @@ namespace FRWrapper
 
 		private void _deletedFileSearchThread( object args )
 		{
-			SearchDeletedFilesParametes sdfp = (SearchDeletedFilesParametes) args;
+			SearchDeletedFilesParameters sdfp = (SearchDeletedFilesParameters) args;
 
 			FR.EnumDrivesOpen( out hDrive );
 
@@ -211,12 +211,12 @@ namespace FRWrapper
 		public DeletedFileDetails FileDetails;
 	}
 
-	struct SearchDeletedFilesParametes
+	struct SearchDeletedFilesParameters
 	{
 		public string driveLetter;
 		public int    winHandle;
 
-		public SearchDeletedFilesParametes( string drive, int handle )
+		public SearchDeletedFilesParameters( string drive, int handle )
 		{
 			driveLetter = drive;
 			winHandle   = handle;

@@ -991,7 +991,7 @@ namespace podUNDELETE
             this.toolTip1.SetToolTip(this, resources.GetString("$this.ToolTip"));
             this.Resize += new System.EventHandler(this.MainGUI_Resize);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainGUI_FormClosing);
-            this.Load += new System.EventHandler(this.listings_Load);
+            this.Load += new System.EventHandler(this.MainGUI_Load);
             this.panelTopPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxPurchase)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxHelp)).EndInit();

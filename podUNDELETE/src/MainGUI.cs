@@ -129,7 +129,7 @@ namespace podUNDELETE
 
         }
 
-        private void listings_Load(object sender, EventArgs e)
+        private void MainGUI_Load(object sender, EventArgs e)
         {
             try
             {
@@ -169,7 +169,7 @@ namespace podUNDELETE
                 _panelIndex++;
                 _panelList[_panelIndex].Dock = DockStyle.Fill;
                 _panelList[_panelIndex].BringToFront();
-                _setbacknextButtonEnable();
+                _setBackNextButtonEnable();
             }
         }
 
@@ -180,12 +180,12 @@ namespace podUNDELETE
                 _panelIndex--;
                 _panelList[_panelIndex].Dock = DockStyle.Fill;
                 _panelList[_panelIndex].BringToFront();
-                _setbacknextButtonEnable();
+                _setBackNextButtonEnable();
                 Refresh();
             }
         }
 
-        private void _setbacknextButtonEnable()
+        private void _setBackNextButtonEnable()
         {
             if (_panelIndex < _panelList.Count - 1)
             {
@@ -310,7 +310,7 @@ namespace podUNDELETE
                 case 4: //select folder
                     {
                         labelStage.Text = Resources.STAGE_SelectDestination;
-                        _initaiteSelectFolderPane();
+                        _initiateSelectFolderPane();
                         break;
                     }
 
@@ -520,13 +520,13 @@ namespace podUNDELETE
 
                 DeletedFileInformation deletedFile = new DeletedFileInformation();
                 deletedFile.DFD = dffea.FileDetails;
-                string headerPath = "";
+                string headerString = "";
 
                 // A 1000-byte header is fetched first just to validate the format. The larger
                 // fetch below runs only for files that pass.
-                if (_fr.FetchFileHeader(dffea.FileDetails.Id, 1000, out headerPath))
+                if (_fr.FetchFileHeader(dffea.FileDetails.Id, 1000, out headerString))
                 {
-                    if (MDExtract.IsValidHeader(headerPath, fileType))
+                    if (MDExtract.IsValidHeader(headerString, fileType))
                     {
                         deletedFile.Recoverability = true;
 
@@ -554,7 +554,7 @@ namespace podUNDELETE
                             bytesToFetch = dffea.FileDetails.FileSize - 1;
                         }
 
-                        byte[] header = _fr.FetchFileHeaderWithBytes(dffea.FileDetails.Id, bytesToFetch, out headerPath);
+                        byte[] header = _fr.FetchFileHeaderWithBytes(dffea.FileDetails.Id, bytesToFetch, out headerString);
 
                         if (header != null)
                         {
@@ -884,9 +884,9 @@ namespace podUNDELETE
 
         #endregion
 
-        #region Select Dirctory
+        #region Select Directory
 
-        private void _initaiteSelectFolderPane()
+        private void _initiateSelectFolderPane()
         {
             textBoxSelectedDestination.Text = _restorePath;
             _checkIllegalLocation();
