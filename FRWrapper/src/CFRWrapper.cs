@@ -60,7 +60,7 @@ namespace FRWrapper
 			_workThrd.Priority = ThreadPriority.Normal;
 
 			SearchDeletedFilesParameters sdfp = new SearchDeletedFilesParameters( driveLetter, _winHandle );
-			_workThrd.Start( (Object) sdfp);
+			_workThrd.Start( sdfp );
 		}
 
 		public void CancelDeletedFileSearch()
@@ -177,16 +177,7 @@ namespace FRWrapper
 
 		public byte[] FetchFileHeaderWithBytes( int ID, int byteCount, out string byteStr )
 		{
-			byte[] byteResult;
-
-			byteResult = FR.FetchFileStringBytes( hFileEnum, ID, byteCount, out byteStr );
-
-			if ( byteResult == null )
-			{
-				return null;
-			}
-
-			return byteResult;
+			return FR.FetchFileStringBytes( hFileEnum, ID, byteCount, out byteStr );
 		}
 
 		public void CloseDown()

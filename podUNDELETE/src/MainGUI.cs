@@ -520,7 +520,7 @@ namespace podUNDELETE
 
                 DeletedFileInformation deletedFile = new DeletedFileInformation();
                 deletedFile.DFD = dffea.FileDetails;
-                string headerString = "";
+                string headerString;
 
                 // A 1000-byte header is fetched first just to validate the format. The larger
                 // fetch below runs only for files that pass.
@@ -589,11 +589,7 @@ namespace podUNDELETE
                 if (InvokeRequired)
                 {
                     CallBackNoParameters callback = new CallBackNoParameters(_updateFoundCount);
-
-                    if (callback != null)
-                    {
-                        Invoke(callback);
-                    }
+                    Invoke(callback);
                 }
                 else
                 {
@@ -1297,8 +1293,7 @@ namespace podUNDELETE
             {
                 if (_drive != null && _drive != "")
                 {
-                    bool locked = File.Exists(_drive + "iPod_Control\\iTunes\\iTunesLock");
-                    return locked;
+                    return File.Exists(_drive + "iPod_Control\\iTunes\\iTunesLock");
                 }
 
                 return false;
@@ -1384,9 +1379,7 @@ namespace podUNDELETE
         {
             try
             {
-                string file = "";
-
-                file = Assembly.GetExecutingAssembly().Location;
+                string file = Assembly.GetExecutingAssembly().Location;
                 // Help is the help\index.html file beside the executable, opened by the shell's
                 // default handler.
                 file = file.Substring(0,file.LastIndexOf("\\")) + "\\help\\";
