@@ -15,7 +15,7 @@ namespace podUNDELETE.Tests
     public class Base
     {
         const BindingFlags BF = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-        protected static readonly Encoding Lat = Encoding.GetEncoding(28591);
+        protected static readonly Encoding Lat = Encoding.GetEncoding("iso-8859-1");
         protected MainGUI F;
         protected string Dir, Out;
         protected byte[][] Songs;

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 using was.qtwrapper;
+using was.utilities;
 
 namespace podUNDELETE.Tests
 {
@@ -267,7 +268,7 @@ namespace podUNDELETE.Tests
         public void J12_AboutFromSystemMenu()
         {
             Step(0);
-            Message m = Message.Create(F.Handle, 0x0112, (IntPtr)0x100, IntPtr.Zero);
+            Message m = Message.Create(F.Handle, (int)WM.WM_SYSCOMMAND, (IntPtr)(int)Get(F, "m_AboutID"), IntPtr.Zero);
             Form about = Dialog(() => Call(F, "WndProc", m));
             Assert.IsInstanceOf<About>(about);
             Assert.AreEqual(R("PRODUCT_TITLE"), about.Controls.Find("labelTitle", true)[0].Text);

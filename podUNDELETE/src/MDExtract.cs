@@ -24,7 +24,7 @@ namespace was.podundelete.mdextract
 
     public class MDExtract
     {
-        private static readonly Encoding _latin1 = Encoding.GetEncoding(28591);
+        private static readonly Encoding _latin1 = Encoding.GetEncoding("iso-8859-1");
 
         public static bool IsValidHeader(string header, EFileTypes type)
         {

@@ -835,7 +835,7 @@ namespace podUNDELETE
             // The player may still hold the file, or the folder may be gone already.
             try
             {
-                Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\pudt", true);
+                Directory.Delete(_tempPath, true);
             }
             catch (Exception)
             { }
