@@ -14,9 +14,9 @@ namespace podUNDELETE.Tests
     // Builds the device image, walks the wizard and reaches private members.
     public class Base
     {
-        const BindingFlags BF = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-        protected static readonly Encoding Lat = Encoding.GetEncoding("iso-8859-1");
-        protected MainGUI F;
+        const BindingFlags AnyMember = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        protected static readonly Encoding Latin1 = Encoding.GetEncoding("iso-8859-1");
+        protected MainGUI Gui;
         protected string Dir, Out;
         protected byte[][] Songs;
 
@@ -29,42 +29,42 @@ namespace podUNDELETE.Tests
             Environment.CurrentDirectory = Dir;
             Environment.SetEnvironmentVariable("IPOD_DRIVE", "E");
             Songs = new byte[][] {
-                Cat(Id3(3, Fr(3, "TIT2", 0, "Mango"), Fr(3, "TPE1", 0, "Band"), Fr(3, "TALB", 0, "Live")), Audio(64000)),
-                Cat(Id3(4, Fr(4, "TIT2", 1, "Kiwi"), Fr(4, "TPE1", 1, "Zo\u00EB")), Audio(100)),
+                Bytes(Id3(3, TextFrame(3, "TIT2", 0, "Mango"), TextFrame(3, "TPE1", 0, "Band"), TextFrame(3, "TALB", 0, "Live")), Audio(64000)),
+                Bytes(Id3(4, TextFrame(4, "TIT2", 1, "Kiwi"), TextFrame(4, "TPE1", 1, "Zo\u00EB")), Audio(100)),
                 M4a("Apple", "Cat", "Mix"),
-                Cat(Id3(3, Fr(3, "TALB", 0, "X")), Audio(100)),
-                Cat("ID3", 5, 0, 0, N(0, 4, 7), Audio(100)) };
-            Img(Songs);
+                Bytes(Id3(3, TextFrame(3, "TALB", 0, "X")), Audio(100)),
+                Bytes("ID3", 5, 0, 0, BigEndian(0, 4, 7), Audio(100)) };
+            DeviceImage(Songs);
         }
 
         [TearDown]
         public void TearDown()
         {
-            if (F != null && !F.IsDisposed)
-                F.Close();
+            if (Gui != null && !Gui.IsDisposed)
+                Gui.Close();
             Environment.CurrentDirectory = Path.GetTempPath();
             Directory.Delete(Dir, true);
         }
 
-        protected void Img(params byte[][] files)
+        protected void DeviceImage(params byte[][] files)
         {
-            File.WriteAllBytes(Dir + "/ipod.img", Cat(files));
+            File.WriteAllBytes(Dir + "/ipod.img", Bytes(files));
             Environment.SetEnvironmentVariable("IPOD_IMAGE", Dir + "/ipod.img");
         }
 
         // Strings as Latin-1, ints as one byte, byte arrays as they are.
-        protected static byte[] Cat(params object[] parts)
+        protected static byte[] Bytes(params object[] parts)
         {
             MemoryStream ms = new MemoryStream();
             foreach (object p in parts)
             {
-                byte[] b = p is string ? Lat.GetBytes((string)p) : p is int ? new byte[] { (byte)(int)p } : (byte[])p;
+                byte[] b = p is string ? Latin1.GetBytes((string)p) : p is int ? new byte[] { (byte)(int)p } : (byte[])p;
                 ms.Write(b, 0, b.Length);
             }
             return ms.ToArray();
         }
 
-        protected static byte[] N(long v, int count, int bits)
+        protected static byte[] BigEndian(long v, int count, int bits)
         {
             byte[] b = new byte[count];
             for (int i = count - 1; i >= 0; i--, v >>= bits)
@@ -74,36 +74,36 @@ namespace podUNDELETE.Tests
 
         protected static byte[] Id3(int ver, params byte[][] frames)
         {
-            byte[] f = Cat(frames);
-            return Cat("ID3", ver, 0, 0, N(f.Length, 4, 7), f);
+            byte[] f = Bytes(frames);
+            return Bytes("ID3", ver, 0, 0, BigEndian(f.Length, 4, 7), f);
         }
 
-        protected static byte[] Fr(int ver, string id, int enc, string text)
+        protected static byte[] TextFrame(int ver, string id, int enc, string text)
         {
-            Encoding[] e = { Lat, Encoding.Unicode, Encoding.BigEndianUnicode, Encoding.UTF8 };
-            return Frame(ver, id, Cat(enc, enc == 1 ? new byte[] { 0xFF, 0xFE } : new byte[0], e[enc].GetBytes(text)));
+            Encoding[] e = { Latin1, Encoding.Unicode, Encoding.BigEndianUnicode, Encoding.UTF8 };
+            return Frame(ver, id, Bytes(enc, enc == 1 ? new byte[] { 0xFF, 0xFE } : new byte[0], e[enc].GetBytes(text)));
         }
 
         protected static byte[] Frame(int ver, string id, byte[] c)
         {
-            return ver == 2 ? Cat(id, N(c.Length, 3, 8), c) : Cat(id, N(c.Length, 4, ver == 4 ? 7 : 8), 0, 0, c);
+            return ver == 2 ? Bytes(id, BigEndian(c.Length, 3, 8), c) : Bytes(id, BigEndian(c.Length, 4, ver == 4 ? 7 : 8), 0, 0, c);
         }
 
         protected static byte[] Atom(string name, params object[] content)
         {
-            byte[] c = Cat(content);
-            return Cat(N(c.Length + 8, 4, 8), name, c);
+            byte[] c = Bytes(content);
+            return Bytes(BigEndian(c.Length + 8, 4, 8), name, c);
         }
 
         protected static byte[] M4a(string nam, string art, string alb)
         {
-            return Cat(Atom("ftyp", "M4A ", N(0, 4, 8)), Atom("moov", Atom("udta", Atom("meta", N(0, 4, 8), Atom("ilst",
+            return Bytes(Atom("ftyp", "M4A ", BigEndian(0, 4, 8)), Atom("moov", Atom("udta", Atom("meta", BigEndian(0, 4, 8), Atom("ilst",
                 Item("\u00A9nam", nam), Item("\u00A9ART", art), Item("\u00A9alb", alb))))), Atom("mdat", new byte[50]));
         }
 
         static byte[] Item(string name, string text)
         {
-            return text == null ? new byte[0] : Atom(name, Atom("data", N(1, 4, 8), N(0, 4, 8), Encoding.UTF8.GetBytes(text)));
+            return text == null ? new byte[0] : Atom(name, Atom("data", BigEndian(1, 4, 8), BigEndian(0, 4, 8), Encoding.UTF8.GetBytes(text)));
         }
 
         protected static byte[] Audio(int n)
@@ -118,52 +118,52 @@ namespace podUNDELETE.Tests
 
         protected static object Get(object o, string n)
         {
-            return o.GetType().GetField(n, BF).GetValue(o);
+            return o.GetType().GetField(n, AnyMember).GetValue(o);
         }
 
         protected static void Set(object o, string n, object v)
         {
-            o.GetType().GetField(n, BF).SetValue(o, v);
+            o.GetType().GetField(n, AnyMember).SetValue(o, v);
         }
 
         protected static object Call(object o, string n, params object[] a)
         {
-            return o.GetType().GetMethod(n, BF).Invoke(o, a);
+            return o.GetType().GetMethod(n, AnyMember).Invoke(o, a);
         }
 
-        protected void Tick(string handler)
+        protected void Raise(string handler)
         {
-            Call(F, handler, F, EventArgs.Empty);
+            Call(Gui, handler, Gui, EventArgs.Empty);
         }
 
-        protected static string R(string n)
+        protected static string Res(string n)
         {
-            return (string)typeof(MainGUI).Assembly.GetType("podUNDELETE.Properties.Resources").GetProperty(n, BF).GetValue(null, null);
+            return (string)typeof(MainGUI).Assembly.GetType("podUNDELETE.Properties.Resources").GetProperty(n, AnyMember).GetValue(null, null);
         }
 
-        protected T C<T>(string n) where T : Control
+        protected T Find<T>(string n) where T : Control
         {
-            return (T)F.Controls.Find(n, true)[0];
+            return (T)Gui.Controls.Find(n, true)[0];
         }
 
         protected bool Vis(string n)
         {
-            return C<Control>(n).Visible;
+            return Find<Control>(n).Visible;
         }
 
         protected string Txt(string n)
         {
-            return C<Control>(n).Text;
+            return Find<Control>(n).Text;
         }
 
         protected void Click(string n)
         {
-            C<Button>(n).PerformClick();
+            Find<Button>(n).PerformClick();
         }
 
         protected CFRWrapper Scan()
         {
-            return (CFRWrapper)Get(F, "_fr");
+            return (CFRWrapper)Get(Gui, "_fr");
         }
 
         protected static void Wait(Func<bool> done)
@@ -196,7 +196,7 @@ namespace podUNDELETE.Tests
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f != F && f.Visible)
+                    if (f != Gui && f.Visible)
                     {
                         t.Stop();
                         seen = f;
@@ -235,12 +235,12 @@ namespace podUNDELETE.Tests
         // Opens the program and walks to step n: 2 scanned, 3 listed, 4 (licensed) destination, 5 recovered into Out.
         protected void Step(int n)
         {
-            F = new MainGUI();
-            F.Show();
+            Gui = new MainGUI();
+            Gui.Show();
             for (int i = 1; i <= n; i++)
             {
                 if (i == 4)
-                    Set(F, "_isDemo", false);
+                    Set(Gui, "_isDemo", false);
                 if (i == 5)
                     Recover(Out, true);
                 else
@@ -253,7 +253,7 @@ namespace podUNDELETE.Tests
         // From step 4: recovers into dest, waiting for the completion panel when asked.
         protected void Recover(string dest, bool wait)
         {
-            C<TextBox>("textBoxSelectedDestination").Text = dest;
+            Find<TextBox>("textBoxSelectedDestination").Text = dest;
             Click("buttonNext");
             if (wait)
                 Wait(() => Vis("panelUndeleteComplete"));
@@ -261,14 +261,14 @@ namespace podUNDELETE.Tests
 
         protected void Options(bool subfolders, bool artist, bool album)
         {
-            C<CheckBox>("checkBoxCreateSubfolders").Checked = subfolders;
-            C<CheckBox>("checkBoxPrefixWithArtist").Checked = artist;
-            C<CheckBox>("checkBoxPrefixAlbum").Checked = album;
+            Find<CheckBox>("checkBoxCreateSubfolders").Checked = subfolders;
+            Find<CheckBox>("checkBoxPrefixWithArtist").Checked = artist;
+            Find<CheckBox>("checkBoxPrefixAlbum").Checked = album;
         }
 
         protected ListView List()
         {
-            return C<ListView>("listViewDeletedFiles");
+            return Find<ListView>("listViewDeletedFiles");
         }
 
         protected ListViewItem Row(string name)

@@ -21,13 +21,13 @@ namespace podUNDELETE.Tests
         public void Id3TagsOfEveryVersionAndEncoding()
         {
             string longName = new string('n', 200);
-            Assert.AreEqual("T2|A2|", Tag(Id3(2, Fr(2, "TT2", 0, "T2"), Fr(2, "TP1", 0, "A2")), EFileTypes.MP3));
-            Assert.AreEqual(longName + "|\u00C5se|B\u00E9", Tag(Cat(Id3(3, Fr(3, "TIT2", 0, longName), Fr(3, "TPE1", 1, "\u00C5se"),
-                Fr(3, "TALB", 2, "B\u00E9")), Fr(3, "TALB", 0, "Junk")), EFileTypes.MP3));
-            Assert.AreEqual(longName + "\u03A9|\u0416|\u20AC", Tag(Id3(4, Fr(4, "TIT2", 3, longName + "\u03A9"),
-                Frame(4, "TPE1", Cat(1, 0xFE, 0xFF, Encoding.BigEndianUnicode.GetBytes("\u0416"))), Fr(4, "TALB", 1, "\u20AC")), EFileTypes.MP3));
-            byte[] f = Fr(3, "TIT2", 0, "Ext");
-            Assert.AreEqual("Ext||", Tag(Cat("ID3", 3, 0, 0x40, N(f.Length + 10, 4, 7), N(6, 4, 8), 0, 0, N(0, 4, 8), f), EFileTypes.MP3));
+            Assert.AreEqual("T2|A2|", Tag(Id3(2, TextFrame(2, "TT2", 0, "T2"), TextFrame(2, "TP1", 0, "A2")), EFileTypes.MP3));
+            Assert.AreEqual(longName + "|\u00C5se|B\u00E9", Tag(Bytes(Id3(3, TextFrame(3, "TIT2", 0, longName), TextFrame(3, "TPE1", 1, "\u00C5se"),
+                TextFrame(3, "TALB", 2, "B\u00E9")), TextFrame(3, "TALB", 0, "Junk")), EFileTypes.MP3));
+            Assert.AreEqual(longName + "\u03A9|\u0416|\u20AC", Tag(Id3(4, TextFrame(4, "TIT2", 3, longName + "\u03A9"),
+                Frame(4, "TPE1", Bytes(1, 0xFE, 0xFF, Encoding.BigEndianUnicode.GetBytes("\u0416"))), TextFrame(4, "TALB", 1, "\u20AC")), EFileTypes.MP3));
+            byte[] f = TextFrame(3, "TIT2", 0, "Ext");
+            Assert.AreEqual("Ext||", Tag(Bytes("ID3", 3, 0, 0x40, BigEndian(f.Length + 10, 4, 7), BigEndian(6, 4, 8), 0, 0, BigEndian(0, 4, 8), f), EFileTypes.MP3));
             Assert.IsNull(Tag(Audio(100), EFileTypes.MP3));
             Assert.IsNull(Tag(Songs[4], EFileTypes.MP3));
         }
@@ -37,12 +37,12 @@ namespace podUNDELETE.Tests
         {
             Assert.AreEqual("Apple|Cat|Mix", Tag(Songs[2], EFileTypes.AAC));
             Assert.AreEqual("N||", Tag(M4a("N", null, null), EFileTypes.AAC));
-            Assert.IsNull(Tag(Cat(Atom("ftyp", "M4A "), Atom("mdat", N(0, 4, 8))), EFileTypes.AAC));
-            Assert.IsNull(Tag(Cat(Atom("ftyp", "M4A "), Atom("moov", Atom("udta", Atom("meta", N(0, 4, 8))))), EFileTypes.AAC));
+            Assert.IsNull(Tag(Bytes(Atom("ftyp", "M4A "), Atom("mdat", BigEndian(0, 4, 8))), EFileTypes.AAC));
+            Assert.IsNull(Tag(Bytes(Atom("ftyp", "M4A "), Atom("moov", Atom("udta", Atom("meta", BigEndian(0, 4, 8))))), EFileTypes.AAC));
             Assert.IsNull(Tag(Songs[0], EFileTypes.FileNotSupported));
             Assert.IsTrue(MDExtract.IsValidHeader("ID3\u0003", EFileTypes.MP3));
             Assert.IsTrue(MDExtract.IsValidHeader("\u00FF\u00FB\u0090", EFileTypes.MP3));
-            Assert.IsTrue(MDExtract.IsValidHeader(Lat.GetString(Songs[2]), EFileTypes.AAC));
+            Assert.IsTrue(MDExtract.IsValidHeader(Latin1.GetString(Songs[2]), EFileTypes.AAC));
             foreach (string h in new string[] { "", "abc", "\u00FF\u001B", "ftypM4A ", "\u0000\u0000ftyp" })
                 Assert.IsFalse(MDExtract.IsValidHeader(h, EFileTypes.MP3) || MDExtract.IsValidHeader(h, EFileTypes.AAC), h);
             Assert.IsFalse(MDExtract.IsValidHeader("ID3", EFileTypes.FileNotSupported));
@@ -57,7 +57,7 @@ namespace podUNDELETE.Tests
             d.FileSize = size;
             DeletedFileFoundEventArgs e = new DeletedFileFoundEventArgs();
             e.FileDetails = d;
-            Call(F, "_fr_OnDeletedFileFoundEvent", F, e);
+            Call(Gui, "_fr_OnDeletedFileFoundEvent", Gui, e);
         }
 
         string Counts()
@@ -110,8 +110,8 @@ namespace podUNDELETE.Tests
         [Test]
         public void RecoveredFilesNamedByTheRules()
         {
-            byte[] song = Cat(Id3(3, Fr(3, "TIT2", 0, "Man?go"), Fr(3, "TPE1", 0, "Ba/nd"), Fr(3, "TALB", 0, "Li:ve")), Audio(100));
-            Img(song, Songs[4]);
+            byte[] song = Bytes(Id3(3, TextFrame(3, "TIT2", 0, "Man?go"), TextFrame(3, "TPE1", 0, "Ba/nd"), TextFrame(3, "TALB", 0, "Li:ve")), Audio(100));
+            DeviceImage(song, Songs[4]);
             Step(4);
             Options(false, true, true);
             Directory.CreateDirectory(Out);
